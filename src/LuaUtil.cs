@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
+namespace GameTemplate;
 
 /// <summary>
 /// In Lua, the out parameters come back as extra return values, so scripts receive plain numbers

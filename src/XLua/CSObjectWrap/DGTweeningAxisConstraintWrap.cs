@@ -82,13 +82,13 @@ namespace XLua.CSObjectWrap
             // 6 is the class field count: five values plus __CastFrom. Update it with any change
             // to the registrations below.
             Utils.BeginClassRegister(type, L, null, 6, 0, 0);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "None", DG.Tweening.AxisConstraint.None);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "X", DG.Tweening.AxisConstraint.X);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "Y", DG.Tweening.AxisConstraint.Y);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "Z", DG.Tweening.AxisConstraint.Z);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "W", DG.Tweening.AxisConstraint.W);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "None", DG.Tweening.AxisConstraint.None);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "X", DG.Tweening.AxisConstraint.X);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Y", DG.Tweening.AxisConstraint.Y);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Z", DG.Tweening.AxisConstraint.Z);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "W", DG.Tweening.AxisConstraint.W);
 			
-			Utils.RegisterFunc(L, LuaIndexes.LUA_REGISTRYINDEX, "__CastFrom", __CastFrom);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
 			Utils.EndClassRegister(type, L, translator);
         }
     }

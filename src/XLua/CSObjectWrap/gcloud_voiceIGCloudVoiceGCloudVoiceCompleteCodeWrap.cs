@@ -171,32 +171,32 @@ namespace XLua.CSObjectWrap
             // The names registered here and the strings tested in __CastFrom are the same 22. A
             // code added to one list and not the other can be read as a field but not converted,
             // or the reverse.
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_JOINROOM_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_SUCC);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_JOINROOM_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_TIMEOUT);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_JOINROOM_SVR_ERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_SVR_ERR);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_JOINROOM_UNKNOWN", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_UNKNOWN);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_NET_ERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_NET_ERR);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_QUITROOM_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_QUITROOM_SUCC);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_MESSAGE_KEY_APPLIED_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_SUCC);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_MESSAGE_KEY_APPLIED_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_TIMEOUT);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_MESSAGE_KEY_APPLIED_SVR_ERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_SVR_ERR);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_MESSAGE_KEY_APPLIED_UNKNOWN", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_UNKNOWN);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_UPLOAD_RECORD_DONE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_UPLOAD_RECORD_DONE);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_UPLOAD_RECORD_ERROR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_UPLOAD_RECORD_ERROR);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_DOWNLOAD_RECORD_DONE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_DONE);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_DOWNLOAD_RECORD_ERROR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_ERROR);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_STT_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_SUCC);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_STT_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_TIMEOUT);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_STT_APIERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_APIERR);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_RSTT_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_RSTT_SUCC);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_RSTT_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_RSTT_TIMEOUT);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_RSTT_APIERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_RSTT_APIERR);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_PLAYFILE_DONE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_PLAYFILE_DONE);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GV_ON_ROOM_OFFLINE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_ROOM_OFFLINE);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_JOINROOM_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_SUCC);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_JOINROOM_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_TIMEOUT);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_JOINROOM_SVR_ERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_SVR_ERR);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_JOINROOM_UNKNOWN", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_JOINROOM_UNKNOWN);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_NET_ERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_NET_ERR);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_QUITROOM_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_QUITROOM_SUCC);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_MESSAGE_KEY_APPLIED_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_SUCC);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_MESSAGE_KEY_APPLIED_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_TIMEOUT);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_MESSAGE_KEY_APPLIED_SVR_ERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_SVR_ERR);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_MESSAGE_KEY_APPLIED_UNKNOWN", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_UNKNOWN);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_UPLOAD_RECORD_DONE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_UPLOAD_RECORD_DONE);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_UPLOAD_RECORD_ERROR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_UPLOAD_RECORD_ERROR);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_DOWNLOAD_RECORD_DONE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_DONE);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_DOWNLOAD_RECORD_ERROR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_ERROR);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_STT_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_SUCC);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_STT_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_TIMEOUT);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_STT_APIERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_APIERR);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_RSTT_SUCC", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_RSTT_SUCC);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_RSTT_TIMEOUT", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_RSTT_TIMEOUT);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_RSTT_APIERR", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_RSTT_APIERR);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_PLAYFILE_DONE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_PLAYFILE_DONE);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GV_ON_ROOM_OFFLINE", gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_ROOM_OFFLINE);
 			
 			// Registered beside the values so scripts can map a received number or a stored name
 			// back to a code.
-			Utils.RegisterFunc(L, LuaIndexes.LUA_REGISTRYINDEX, "__CastFrom", __CastFrom);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
 			// Every RegisterObject and RegisterFunc call for this type must come between
 			// BeginClassRegister and this call.
 			Utils.EndClassRegister(type, L, translator);

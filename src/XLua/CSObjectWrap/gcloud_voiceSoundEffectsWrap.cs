@@ -108,19 +108,19 @@ namespace XLua.CSObjectWrap
             // 11 is the class field count: ten values plus __CastFrom. Change it whenever a value
             // is added or removed.
             Utils.BeginClassRegister(type, L, null, 11, 0, 0);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_REVB_CHURCH", gcloud_voice.SoundEffects.GVSE_REVB_CHURCH);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_REVB_THEATER", gcloud_voice.SoundEffects.GVSE_REVB_THEATER);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_HELL", gcloud_voice.SoundEffects.GVSE_HELL);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_ROBOT_1", gcloud_voice.SoundEffects.GVSE_ROBOT_1);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_MALE_TO_FEMALE", gcloud_voice.SoundEffects.GVSE_MALE_TO_FEMALE);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_FEMALE_TO_MALE", gcloud_voice.SoundEffects.GVSE_FEMALE_TO_MALE);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_DRUNK", gcloud_voice.SoundEffects.GVSE_DRUNK);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_PAPI_JIANG", gcloud_voice.SoundEffects.GVSE_PAPI_JIANG);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_SQUIRREL", gcloud_voice.SoundEffects.GVSE_SQUIRREL);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "GVSE_NO_EFFECT", gcloud_voice.SoundEffects.GVSE_NO_EFFECT);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_REVB_CHURCH", gcloud_voice.SoundEffects.GVSE_REVB_CHURCH);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_REVB_THEATER", gcloud_voice.SoundEffects.GVSE_REVB_THEATER);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_HELL", gcloud_voice.SoundEffects.GVSE_HELL);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_ROBOT_1", gcloud_voice.SoundEffects.GVSE_ROBOT_1);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_MALE_TO_FEMALE", gcloud_voice.SoundEffects.GVSE_MALE_TO_FEMALE);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_FEMALE_TO_MALE", gcloud_voice.SoundEffects.GVSE_FEMALE_TO_MALE);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_DRUNK", gcloud_voice.SoundEffects.GVSE_DRUNK);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_PAPI_JIANG", gcloud_voice.SoundEffects.GVSE_PAPI_JIANG);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_SQUIRREL", gcloud_voice.SoundEffects.GVSE_SQUIRREL);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GVSE_NO_EFFECT", gcloud_voice.SoundEffects.GVSE_NO_EFFECT);
 			
 			// Lets scripts turn a stored number or name back into a SoundEffects value.
-			Utils.RegisterFunc(L, LuaIndexes.LUA_REGISTRYINDEX, "__CastFrom", __CastFrom);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
 			Utils.EndClassRegister(type, L, translator);
         }
     }
