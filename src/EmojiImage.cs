@@ -21,6 +21,7 @@ public class EmojiImage : MonoBehaviour, IPointerClickHandler {
     private Image image;
     private List<Sprite> _sprites;
     private Emoji _emoji;
+    private IEnumerator animation;
 
     public Emoji emoji
     {
@@ -165,8 +166,12 @@ public class EmojiImage : MonoBehaviour, IPointerClickHandler {
                 }
                 else if (sprites.Count > 1)
                 {
-                    StopCoroutine(PlayerAnimate());
-                    StartCoroutine(PlayerAnimate());
+                    if (animation != null)
+                    {
+                        StopCoroutine(animation);
+                    }
+                    animation = PlayerAnimate();
+                    StartCoroutine(animation);
                 }
             }
         }

@@ -134,11 +134,12 @@ namespace GameTemplate
         }
 
         /// <summary>
-        /// Writes the bytes to the bundle named by the URL's last path segment.
+        /// Writes the bytes to the bundle named by the URL's last path segment (its query left out).
         /// </summary>
         public void ReplaceLocalRes(string url, byte[] fileContent)
         {
-            string fileName = url.Substring(url.LastIndexOf('/') + 1);
+            string path = url.Split('?')[0];
+            string fileName = path.Substring(path.LastIndexOf('/') + 1);
             Directory.CreateDirectory(PersistentResPath);
             File.WriteAllBytes(Path.Combine(PersistentResPath, fileName), fileContent);
         }

@@ -144,7 +144,16 @@ namespace UnityEngine
                 return null;
             }
             object[] args = method.GetParameters().Length == 0 ? null : new object[] { value };
-            return method.Invoke(target, args);
+            try
+            {
+                return method.Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                // As Unity: an exception in a message is logged and the engine goes on.
+                Debug.LogError(e.InnerException);
+                return null;
+            }
         }
 
         private static MethodInfo Find(Type type, string message)
@@ -333,7 +342,17 @@ namespace UnityEngine
         private static void Advance(Coroutine co)
         {
             co.lastFrame = Time.frameCount;
-            if (!co.routine.MoveNext())
+            bool running;
+            try
+            {
+                running = co.routine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                Debug.LogError(e);
+                running = false;
+            }
+            if (!running)
             {
                 coroutines.Remove(co);
                 return;
