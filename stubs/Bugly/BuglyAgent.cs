@@ -1,7 +1,8 @@
 // Stand-in for the Bugly crash-reporting SDK (its service is not here): it keeps what it was given
-// so a host can see it, and once enabled it records the unhandled exceptions it is told of.
-using System;
+// so a host can see it, and once enabled it records the exceptions the engine reports (scripts'
+// exceptions that nothing caught) instead of sending them.
 using System.Collections.Generic;
+using UnityEngine;
 
 public enum LogSeverity
 {
@@ -10,7 +11,7 @@ public enum LogSeverity
 
 public static class BuglyAgent
 {
-    private static readonly List<Exception> reported = new List<Exception>();
+    private static readonly List<string> reported = new List<string>();
 
     public static string AppId { get; private set; }
 
@@ -18,7 +19,7 @@ public static class BuglyAgent
 
     public static LogSeverity AutoReportLogLevel { get; private set; }
 
-    public static IList<Exception> ReportedExceptions
+    public static IList<string> ReportedExceptions
     {
         get { return reported; }
     }
@@ -33,7 +34,13 @@ public static class BuglyAgent
         if (!ExceptionHandlerEnabled)
         {
             ExceptionHandlerEnabled = true;
-            AppDomain.CurrentDomain.UnhandledException += (sender, args) => reported.Add((Exception)args.ExceptionObject);
+            Application.logMessageReceived += (string condition, string stackTrace, LogType type) =>
+            {
+                if (type == LogType.Exception)
+                {
+                    reported.Add(condition);
+                }
+            };
         }
     }
 

@@ -14,7 +14,6 @@ namespace UnityEngine
     public enum KeyCode
     {
         None,
-        Return,
         Escape
     }
 
@@ -48,9 +47,20 @@ namespace UnityEngine
         }
     }
 
+    public enum LogType
+    {
+        Error,
+        Log,
+        Exception
+    }
+
+    public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
     public static class Application
     {
         private static bool quitCalled;
+
+        public static event LogCallback logMessageReceived;
 
         /// <summary>
         /// Host-facing setters: the host points these at real folders.
@@ -83,6 +93,14 @@ namespace UnityEngine
         {
             quitCalled = false;
         }
+
+        internal static void Logged(string condition, string stackTrace, LogType type)
+        {
+            if (logMessageReceived != null)
+            {
+                logMessageReceived(condition, stackTrace, type);
+            }
+        }
     }
 
     public static class Resources
@@ -110,23 +128,26 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Writes to standard output.
+    /// Writes to standard output and tells Application.logMessageReceived.
     /// </summary>
     public static class Debug
     {
         public static void Log(object message)
         {
             Console.WriteLine(message);
-        }
-
-        public static void LogWarning(object message)
-        {
-            Console.WriteLine("Warning: " + message);
+            Application.Logged(message + "", string.Empty, LogType.Log);
         }
 
         public static void LogError(object message)
         {
             Console.WriteLine("Error: " + message);
+            Application.Logged(message + "", string.Empty, LogType.Error);
+        }
+
+        public static void LogException(Exception exception)
+        {
+            Console.WriteLine("Error: " + exception);
+            Application.Logged(exception.GetType().Name + ": " + exception.Message, exception.StackTrace, LogType.Exception);
         }
     }
 
@@ -303,7 +324,6 @@ namespace UnityEngine
     public struct UICharInfo
     {
         public Vector2 cursorPos;
-        public float charWidth;
     }
 
     /// <summary>
@@ -326,7 +346,6 @@ namespace UnityEngine
             {
                 UICharInfo info = new UICharInfo();
                 info.cursorPos = new Vector2(i * Advance, 0f);
-                info.charWidth = Advance;
                 chars.Add(info);
             }
         }

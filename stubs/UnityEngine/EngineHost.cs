@@ -151,7 +151,7 @@ namespace UnityEngine
             catch (TargetInvocationException e)
             {
                 // As Unity: an exception in a message is logged and the engine goes on.
-                Debug.LogError(e.InnerException);
+                Debug.LogException(e.InnerException);
                 return null;
             }
         }
@@ -349,7 +349,7 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Debug.LogError(e);
+                Debug.LogException(e);
                 running = false;
             }
             if (!running)
