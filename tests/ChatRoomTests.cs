@@ -350,5 +350,31 @@ namespace GameTemplate.Tests
             Assert.Contains(":hello</color>", writer.ToString());
             Assert.DoesNotContain("after", writer.ToString());
         }
+
+        [Fact]
+        public void HostRunLogsAFailingCommandAndReadsTheNextLine()
+        {
+            ChatScene scene = new ChatScene(false);
+            List<string> exceptions = new List<string>();
+            LogCallback record = (condition, stackTrace, type) =>
+            {
+                if (type == LogType.Exception)
+                {
+                    exceptions.Add(condition);
+                }
+            };
+            Application.logMessageReceived += record;
+            StringWriter writer = new StringWriter();
+            try
+            {
+                scene.Run(new StringReader("/category Bogus\nhello\n"), writer);
+            }
+            finally
+            {
+                Application.logMessageReceived -= record;
+            }
+            Assert.Equal(new[] { "ArgumentException: Requested value 'Bogus' was not found." }, exceptions);
+            Assert.Contains(":hello</color>", writer.ToString());
+        }
     }
 }

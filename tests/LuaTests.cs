@@ -101,7 +101,7 @@ namespace GameTemplate.Tests
         {
             string output = RunLifecycle("hooks", AllHooks);
 
-            Assert.Equal(new[] { "awake", "onenable", "start", "fixedupdate", "update", "pause\ttrue", "focus\tfalse", "quit", "ondisable", "ondestroy" }, Lines(output));
+            Assert.Equal(new[] { "awake", "onenable", "focus\ttrue", "pause\tfalse", "start", "fixedupdate", "update", "pause\ttrue", "focus\tfalse", "quit", "ondisable", "ondestroy" }, Lines(output));
         }
 
         [Fact]

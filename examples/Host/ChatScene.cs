@@ -80,7 +80,15 @@ namespace Host
             string line;
             while (!Application.isQuitCalled && (line = input.ReadLine()) != null)
             {
-                Command(line);
+                try
+                {
+                    Command(line);
+                }
+                catch (Exception e)
+                {
+                    // As Unity's event system does with an exception from a click handler.
+                    Debug.LogException(e);
+                }
                 EngineHost.Step(FramesPerLine);
                 output.Write(Describe());
             }

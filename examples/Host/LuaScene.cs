@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.Threading;
 using GameTemplate;
 using gcloud_voice;
 using UnityEngine;
@@ -29,13 +31,25 @@ namespace Host
         }
 
         /// <summary>
-        /// Steps frames until Application.Quit was called or the frame limit is reached.
+        /// Steps frames, each taking EngineHost.FrameTime of real time as the player's do, until
+        /// Application.Quit was called or the frame limit is reached; then quits, as the player
+        /// does when it closes.
         /// </summary>
         public void Run()
         {
+            Stopwatch clock = Stopwatch.StartNew();
             for (int frame = 0; frame < FrameLimit && !Application.isQuitCalled; frame++)
             {
                 EngineHost.Step();
+                int wait = (int)((frame + 1) * EngineHost.FrameTime * 1000 - clock.ElapsedMilliseconds);
+                if (wait > 0)
+                {
+                    Thread.Sleep(wait);
+                }
+            }
+            if (!Application.isQuitCalled)
+            {
+                Application.Quit();
             }
         }
     }

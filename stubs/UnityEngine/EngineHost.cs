@@ -180,7 +180,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Brings the behaviours under go in step with whether their object is active in the
-        /// hierarchy: Awake once and OnEnable on activation, OnDisable (and their coroutines
+        /// hierarchy: Awake, OnEnable, OnApplicationFocus(true) and OnApplicationPause(false) on
+        /// the first activation, OnEnable on later ones, OnDisable (and their coroutines
         /// stopped) on deactivation.
         /// </summary>
         internal static void Refresh(GameObject go, bool children)
@@ -200,7 +201,8 @@ namespace UnityEngine
                 b.enabledNow = active;
                 if (active)
                 {
-                    if (!b.awoken)
+                    bool initializing = !b.awoken;
+                    if (initializing)
                     {
                         b.awoken = true;
                         Send(b, "Awake", null);
@@ -208,6 +210,12 @@ namespace UnityEngine
                     if (b.enabledNow && !b.IsDestroyed)
                     {
                         Send(b, "OnEnable", null);
+                    }
+                    if (initializing && !b.IsDestroyed)
+                    {
+                        // As Unity's player: a script that initializes gets focus and is not paused.
+                        Send(b, "OnApplicationFocus", true);
+                        Send(b, "OnApplicationPause", false);
                     }
                 }
                 else
