@@ -41,7 +41,7 @@ public class Emoji
             int width = EmojiDB.DefaultEmojiImageSize;
             foreach (Sprite sprite in sprites)
             {
-                width = width < sprite.rect.height ? (int)sprite.rect.width : width;
+                width = width < sprite.rect.width ? (int)sprite.rect.width : width;
             }
             return width;
         }

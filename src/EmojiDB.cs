@@ -105,6 +105,7 @@ public class EmojiDB : MonoBehaviour
     void OnDestroy()
     {
         Instance = null;
+        initializing = false;
     }
 
     void InitDB()
@@ -129,7 +130,7 @@ public class EmojiDB : MonoBehaviour
                 if (!emojiShortCodeMap.ContainsKey(emoji.shortCode))
                 {
                     emojiShortCodeMap.Add(emoji.shortCode, emoji);
-                    sb.Append(emoji.shortCode).Append("|");
+                    sb.Append(Regex.Escape(emoji.shortCode)).Append("|");
                 }
             }
         }

@@ -63,7 +63,7 @@ public class EmojiImage : MonoBehaviour, IPointerClickHandler {
 
     void LoadSprites()
     {
-        if (sprites != null && sprites.Count > 0 && synchroPlay)
+        if (sprites != null && sprites.Count > 0 && !synchroPlay)
         {
             CurFrame = UnityEngine.Random.Range(0, sprites.Count);
         }
@@ -105,7 +105,7 @@ public class EmojiImage : MonoBehaviour, IPointerClickHandler {
     {
         if (!image.IsActive() || !image)
             return;
-        foreach (var item in OnClickEvent)
+        foreach (var item in new List<System.Action<EmojiImage>>(OnClickEvent))
         {
             if (item != null)
             {

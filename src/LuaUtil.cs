@@ -115,7 +115,7 @@ public class LuaUtil
         float bodyRotLerp
     )
     {
-        var lastPos = Vector3.zero;
+        var lastPos = renderList.Length > 0 ? renderList[0].transform.position : Vector3.zero;
         for (int i = 0; i < renderList.Length; i++)
         {
             var parentPos = new Vector3(xList[i], yList[i],zList[i]);
@@ -130,7 +130,8 @@ public class LuaUtil
                 }
                 else
                 {
-                    // lastPos is where the last segment that moved this frame ended up.
+                    // lastPos is where the last segment that moved this frame ended up, or the head
+                    // when none has moved.
                     var backDir = lastPos - selfPos;
                     var resDir = Vector3.Lerp(renderList[i].transform.forward,backDir.normalized,bodyRotLerp);
                     renderList[i].transform.forward = resDir;

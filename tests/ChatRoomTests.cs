@@ -102,6 +102,14 @@ namespace GameTemplate.Tests
         }
 
         [Fact]
+        public void NextSceneLoadsTheEmojiDatabaseAgain()
+        {
+            Open(false);
+            EngineHost.Reset();
+            Assert.Equal(3, Rows(Open(false)).Count);
+        }
+
+        [Fact]
         public void SendMakesOwnRowWithEmojiAndEmptyTextMakesNone()
         {
             ChatScene scene = Open(false);
@@ -262,7 +270,7 @@ namespace GameTemplate.Tests
         [Fact]
         public void EmojiImageFramesAdvanceAtFramesPerSecondAndWrap()
         {
-            Open(false);
+            Open(false).emojiDBPrefab.emojiImage.synchroPlay = true;
             EmojiImage cat = Fetch(Find(":cat:"));
             Assert.Equal(":cat:1", Frame(cat));
             EngineHost.Step(4);
@@ -294,7 +302,7 @@ namespace GameTemplate.Tests
         [Fact]
         public void EmojiImageGotoAndStopAndNullEmojiHides()
         {
-            Open(false);
+            Open(false).emojiDBPrefab.emojiImage.synchroPlay = true;
             Emoji catEmoji = Find(":cat:");
             EmojiImage cat = Fetch(catEmoji);
             cat.GotoAndStop(3);
@@ -336,6 +344,12 @@ namespace GameTemplate.Tests
             Assert.NotSame(slot, second);
             Click(first, PointerEventData.InputButton.Left);
             Assert.Equal("", scene.ui.input.text);
+
+            int calls = 0;
+            second.AddClickListener(ei => EmojiDB.Instance.Recycle(ei));
+            second.AddClickListener(ei => calls++);
+            Click(second, PointerEventData.InputButton.Left);
+            Assert.Equal(1, calls);
         }
 
         [Fact]

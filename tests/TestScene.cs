@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -9,7 +8,7 @@ namespace GameTemplate.Tests
 {
     /// <summary>
     /// Base of every test: the engine starts clean, with the data folders in a fresh temporary
-    /// folder, and the emoji database may be loaded again.
+    /// folder.
     /// </summary>
     public abstract class TestScene : IDisposable
     {
@@ -18,7 +17,6 @@ namespace GameTemplate.Tests
         protected TestScene()
         {
             EngineHost.Reset();
-            typeof(EmojiDB).GetField("initializing", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             Application.persistentDataPath = Path.Combine(root, "persistent");
             Application.streamingAssetsPath = Path.Combine(root, "streaming");
             Directory.CreateDirectory(Application.persistentDataPath);

@@ -140,6 +140,11 @@ namespace GameTemplate.Tests
             Near(Vector3.forward, segments[1].forward);
             Near(new Vector3(0, 0.1f, 0), segments[2].position);
             Near(Right, segments[2].forward);
+
+            // A head that stays on its point is still what the body turns toward.
+            segments[1].position = new Vector3(10, 0, 5);
+            LuaUtil.UpdateSnakeRenders(segments, new float[] { 10, 10, 0 }, new float[] { 0, 2, 0.1f }, new float[] { 0, 5, 0 }, 5, 0.5f, 3, 1);
+            Near(Back, segments[1].forward);
         }
 
         [Fact]

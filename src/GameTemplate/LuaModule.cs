@@ -145,7 +145,19 @@ namespace GameTemplate
             luaOnDestroy = null;
             luaUpdate = null;
             luaStart = null;
-            ScriptEnv.Dispose();
+            luaAwake = null;
+            luaFixedUpdate = null;
+            luaOnEnable = null;
+            luaOnDisable = null;
+            luaOnApplicationQuit = null;
+            luaOnApplicationPause = null;
+            luaOnApplicationFocus = null;
+            _commonActions.Clear();
+            _stringParamActions.Clear();
+            if (ScriptEnv != null)
+            {
+                ScriptEnv.Dispose();
+            }
         }
 
         /// <summary>
