@@ -1,152 +1,131 @@
 using UnityEngine;
-using UnityEngine.UI;
 using XLua;
-namespace GameTemplate;
+using UnityEngine.Events;
+using DG.Tweening;
 
-/// <summary>
-/// In Lua, the out parameters come back as extra return values, so scripts receive plain numbers
-/// instead of a Vector3.
-/// </summary>
-[LuaCallCSharp]
 public class LuaUtil
 {
-    /// <summary>
-    ///获取对象位置
-    /// </summary>
-    /// <param name="obj"> 需要获取的目标对象 </param>
-    /// <param name="x">获取的x位置</param>
-    /// <param name="y">获取的y位置</param>
-    /// <param name="z">获取的z位置</param>
-    public static void GetPos(Transform obj, out float x, out float y, out float z)
+    public static void GetPos(Transform trans, out float px, out float py, out float pz)
     {
-        x = obj.position.x;
-        y = obj.position.y;
-        z = obj.position.z;
+        px = trans.position.x;
+        py = trans.position.y;
+        pz = trans.position.z;
     }
 
-    /// <summary>
-    ///获取对象朝向
-    /// </summary>
-    /// <param name="obj"> 需要获取的目标对象 </param>
-    /// <param name="x">获取的x朝向</param>
-    /// <param name="y">获取的y朝向</param>
-    /// <param name="z">获取的z朝向</param>
-    public static void GetForward(Transform obj, out float x, out float y, out float z)
+    public static void GetForward(Transform trans, out float px, out float py, out float pz)
     {
-        x = obj.forward.x;
-        y = obj.forward.y;
-        z = obj.forward.z;
+        px = trans.forward.x;
+        py = trans.forward.y;
+        pz = trans.forward.z;
     }
 
-    public static void SetPos(Transform obj, float x, float y, float z)
+    public static void SetPos(Transform trans, float px, float py, float pz)
     {
-        obj.position = new Vector3(x,y,z);
+        trans.position = new Vector3(px, py, pz);
     }
 
-    /// <summary>
-    /// lerp_time is a fraction that Lerp clamps to 0..1, not a duration. With 0.5, from 0 toward
-    /// 10, repeated calls give 5, 7.5, 8.75.
-    /// </summary>
-    public static void SetPosLerp(Transform obj, float x, float y,float z, float lerp_time)
+    public static void SetPosLerp(Transform trans, float px, float py, float pz, float speed)
     {
-        obj.position = Vector3.Lerp(obj.position,new Vector3(x,y,z),lerp_time);
+        // Moves speed * deltaTime of the remaining gap; Lerp caps that at 1, so speed 10 at 0.016
+        // s covers 16% per frame.
+        trans.position = Vector3.Lerp(trans.position, new Vector3(px, py, pz), speed * Time.deltaTime);
     }
 
-    public static void SetLocalPos(Transform obj, float x, float y, float z)
+    public static void SetLocalPos(Transform trans, float px, float py, float pz)
     {
-        obj.localPosition = new Vector3(x,y,z);
+        trans.localPosition = new Vector3(px, py, pz);
     }
 
-    public static void SetLocalPosLerp(Transform obj, float x, float y,float z, float lerp_time)
+    public static void SetLocalPosLerp(Transform trans, float px, float py, float pz, float speed)
     {
-        obj.localPosition = Vector3.Lerp(obj.localPosition,new Vector3(x,y,z),lerp_time);
-    }
-    
-    public static void SetForward(Transform obj, float x, float y, float z)
-    {
-        obj.forward = new Vector3(x,y,z);
+        trans.localPosition = Vector3.Lerp(trans.localPosition, new Vector3(px, py, pz), speed * Time.deltaTime);
     }
 
-    public static void SetForwardLerp(Transform obj, float x, float y,float z, float lerp_time)
+    public static void SetForward(Transform trans, float px, float py, float pz)
     {
-        obj.forward = Vector3.Lerp(obj.forward,new Vector3(x,y,z),lerp_time);
+        trans.forward = new Vector3(px, py, pz);
     }
 
-    public static void LookAt(Transform obj, float x, float y, float z)
+    public static void SetForwardLerp(Transform trans, float px, float py, float pz, float speed)
     {
-        obj.LookAt(new Vector3(x,y,z), Vector3.up);
+        trans.forward = Vector3.Lerp(trans.forward, new Vector3(px, py, pz), speed * Time.deltaTime);
     }
 
-    public static void ResetRotation(Transform obj)
+    public static void LookAt(Transform trans, float px, float py, float pz)
     {
-        obj.rotation = Quaternion.identity;
-    }
-    
-    //把目标世界坐标转换到UI坐标
-    public static void CalcScreenPos(
-        Transform target,
-        RectTransform root_rect, Camera ui_camera,
-        out float x, out float y, out float z)
-    {
-        // The target is projected through the main camera, then mapped into root_rect's local
-        // space. For an overlay canvas, ui_camera should be null. z is always 0.
-        var screenPos = Camera.main.WorldToScreenPoint(target.transform.position);
-        var v2 = new Vector2(screenPos.x, screenPos.y);
-        var pos = new Vector2();
-        var isSuccess = RectTransformUtility.ScreenPointToLocalPointInRectangle(root_rect, v2, ui_camera, out pos);
-        x = pos.x;
-        y = pos.y;
-        z = 0;
-        
+        trans.LookAt(new Vector3(px, py, pz));
     }
 
-    /// <summary>
-    /// Segment i chases the point (xList[i], yList[i], zList[i]), so each list needs at least
-    /// renderList.Length entries. A segment no farther than minMoveDis neither moves nor turns.
-    /// </summary>
-    public static void UpdateSnakeRenders(
-        Transform[] renderList,
-        float[] xList,
-        float[] yList,
-        float[] zList,
-        float moveSpeed,
-        float minMoveDis,
-        float maxMoveDis,
-        float bodyRotLerp
-    )
+    public static void ResetRotation(Transform trans)
     {
-        var lastPos = renderList.Length > 0 ? renderList[0].transform.position : Vector3.zero;
-        for (int i = 0; i < renderList.Length; i++)
+        trans.rotation = Quaternion.identity;
+    }
+
+    public static void CalcScreenPos(Transform vBoundWorld, RectTransform rect, Camera cam, out float x, out float y, out float vz)
+    {
+        float vx;
+        float vy;
+
+        // z is the depth in front of cam, negative behind it, and is handed back as vz.
+        Vector3 vScreenPos = cam.WorldToScreenPoint(vBoundWorld.position);
+
+        Vector3 pos;
+        bool had = RectTransformUtility.ScreenPointToWorldPointInRectangle(rect, new Vector2(vScreenPos.x, vScreenPos.y), cam, out pos);
+        if (had)
         {
-            var parentPos = new Vector3(xList[i], yList[i],zList[i]);
-            var selfPos = renderList[i].transform.position;
-            var dist = Vector3.Distance(parentPos,selfPos);
-            if (dist > minMoveDis)
-            {
-                var dir = parentPos - selfPos;
-                if (i == 0)
-                {
-                    renderList[i].transform.LookAt(parentPos);
-                }
-                else
-                {
-                    // lastPos is where the last segment that moved this frame ended up, or the head
-                    // when none has moved.
-                    var backDir = lastPos - selfPos;
-                    var resDir = Vector3.Lerp(renderList[i].transform.forward,backDir.normalized,bodyRotLerp);
-                    renderList[i].transform.forward = resDir;
-                }
+            vx = pos.x;
+            vy = pos.y;
+        }
+        else
+        {
+            // The ray missed rect's plane, so x falls back to 0 and y to the target's world y.
+            vx = 0.0f;
+            vy = vBoundWorld.position.y;
+        }
 
-                // Farther than maxMoveDis, the segment snaps onto its point. Closer, it moves
-                // moveSpeed units per second, e.g. 5 at 60 fps is about 0.083 per frame.
-                if (dist < maxMoveDis)
-                {
-                    parentPos = selfPos+dir.normalized*Time.deltaTime * moveSpeed;
-                }
-                renderList[i].transform.position = parentPos;
-                lastPos = parentPos;
+        vz = vScreenPos.z;
+
+        x = vx;
+        y = vy;
+    }
+
+    /// <summary>
+    /// Pulls each segment toward nearby path points, then holds segment i within dis of point i.
+    /// xs, ys and vzs need at least renders.Length entries; empty renders does nothing.
+    /// </summary>
+    public static void UpdateSnakeRenders(Transform[] renders, float[] xs, float[] ys, float[] vzs, float power, float length, float speed,float dTime)
+    {
+        power = Mathf.Max(0.2f, power);
+        for (int i = 0; i < renders.Length; i++)
+        {
+            // With 10 segments, power 1 and i 3, a is 1 - 0.6 = 0.4. The 0.2 floor keeps the
+            // divisions by a finite.
+            float a = 1 - ((float)i * 2 / (float)renders.Length) / power;
+            a = Mathf.Clamp(a, 0.2f, 1);
+            float b = 1 - ((float)i * 2 / (float)renders.Length) / power;
+            b = Mathf.Clamp(b, 0.2f, 1);
+            Vector3 vl = (new Vector3(0f, ys[0], vzs[0]) - renders[i].position).normalized;
+            Vector3 vl2 = Vector3.Lerp(new Vector3(xs[0], 0f, vzs[0]) - renders[i].position, vl, 0.5f).normalized;
+            for (int j = 0; j < renders.Length; j++)
+            {
+                float value = 2 * 0.3f * (float)length / (float)renders.Length / a * (float)j;
+                Vector2 v0_v = new Vector2(xs[j], ys[j]);
+                Vector2 v_p = new Vector2(renders[i].position.x, renders[i].position.y);
+                Vector2 v1_v_moveTo = v0_v - v_p;
+                // Only points within value, measured in x and y alone, pull the segment; the
+                // radius grows with j.
+                if (v1_v_moveTo.magnitude > value)
+                    continue;
+                renders[i].position = Vector3.Lerp(renders[i].position, new Vector3(xs[j], ys[j], vzs[j]), speed * dTime * b);
             }
+            Vector3 v0 = (renders[i].position - new Vector3(xs[i], ys[i], vzs[i]));
+            Vector3 v = Vector3.Lerp(v0, v0.normalized, 1f);
+            // With length 10 and those numbers, dis is 4.5. Segment 0 gets 0 and lands exactly on
+            // point 0, which later segments then use for their facing.
+            float dis = 2f * 0.3f * (float)length / (float)renders.Length / a * (float)i;
+            renders[i].position = new Vector3(xs[i], ys[i], vzs[i]) + v.normalized * Mathf.Min(v0.magnitude, dis);
+            Vector3 vl1 = (renders[i].position - renders[0].position).normalized;
+            renders[i].forward = Vector3.Lerp(vl1, vl2, vl2.magnitude);
         }
     }
-    
 }
