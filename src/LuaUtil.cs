@@ -61,69 +61,63 @@ public class LuaUtil
         trans.rotation = Quaternion.identity;
     }
 
-    public static void CalcScreenPos(Transform vBoundWorld, RectTransform rect, Camera cam, out float x, out float y, out float vz)
+    public static void CalcScreenPos(Transform target, RectTransform rect, Camera cam, out float x, out float y, out float z)
     {
-        float vx;
-        float vy;
-
-        // z is the depth in front of cam, negative behind it, and is handed back as vz.
-        Vector3 vScreenPos = cam.WorldToScreenPoint(vBoundWorld.position);
+        // z is the depth in front of cam, negative behind it.
+        Vector3 screenPos = cam.WorldToScreenPoint(target.position);
 
         Vector3 pos;
-        bool had = RectTransformUtility.ScreenPointToWorldPointInRectangle(rect, new Vector2(vScreenPos.x, vScreenPos.y), cam, out pos);
+        bool had = RectTransformUtility.ScreenPointToWorldPointInRectangle(rect, new Vector2(screenPos.x, screenPos.y), cam, out pos);
         if (had)
         {
-            vx = pos.x;
-            vy = pos.y;
+            x = pos.x;
+            y = pos.y;
         }
         else
         {
             // The ray missed rect's plane, so x falls back to 0 and y to the target's world y.
-            vx = 0.0f;
-            vy = vBoundWorld.position.y;
+            x = 0.0f;
+            y = target.position.y;
         }
 
-        vz = vScreenPos.z;
-
-        x = vx;
-        y = vy;
+        z = screenPos.z;
     }
 
     /// <summary>
     /// Pulls each segment toward nearby path points, then holds segment i within dis of point i.
-    /// xs, ys and vzs need at least renders.Length entries; empty renders does nothing.
+    /// xs, ys and zs need at least renders.Length entries; empty renders does nothing.
     /// </summary>
-    public static void UpdateSnakeRenders(Transform[] renders, float[] xs, float[] ys, float[] vzs, float power, float length, float speed,float dTime)
+    public static void UpdateSnakeRenders(Transform[] renders, float[] xs, float[] ys, float[] zs, float power, float length, float speed,float dTime)
     {
         power = Mathf.Max(0.2f, power);
         for (int i = 0; i < renders.Length; i++)
         {
             // With 10 segments, power 1 and i 3, a is 1 - 0.6 = 0.4. The 0.2 floor keeps the
             // divisions by a finite.
-            float a = 1 - ((float)i * 2 / (float)renders.Length) / power;
+            float a = 1 - ((float)i * 2 / renders.Length) / power;
             a = Mathf.Clamp(a, 0.2f, 1);
-            float b = 1 - ((float)i * 2 / (float)renders.Length) / power;
+            float b = 1 - ((float)i * 2 / renders.Length) / power;
             b = Mathf.Clamp(b, 0.2f, 1);
-            Vector3 vl = (new Vector3(0f, ys[0], vzs[0]) - renders[i].position).normalized;
-            Vector3 vl2 = Vector3.Lerp(new Vector3(xs[0], 0f, vzs[0]) - renders[i].position, vl, 0.5f).normalized;
+            Vector3 vl = (new Vector3(0f, ys[0], zs[0]) - renders[i].position).normalized;
+            Vector3 vl2 = Vector3.Lerp(new Vector3(xs[0], 0f, zs[0]) - renders[i].position, vl, 0.5f).normalized;
             for (int j = 0; j < renders.Length; j++)
             {
-                float value = 2 * 0.3f * (float)length / (float)renders.Length / a * (float)j;
-                Vector2 v0_v = new Vector2(xs[j], ys[j]);
-                Vector2 v_p = new Vector2(renders[i].position.x, renders[i].position.y);
-                Vector2 v1_v_moveTo = v0_v - v_p;
+                float value = 2 * 0.3f * length / renders.Length / a * j;
+                Vector2 point = new Vector2(xs[j], ys[j]);
+                Vector2 segment = new Vector2(renders[i].position.x, renders[i].position.y);
+                Vector2 toPoint = point - segment;
                 // Only points within value, measured in x and y alone, pull the segment; the
                 // radius grows with j.
-                if (v1_v_moveTo.magnitude > value)
+                if (toPoint.magnitude > value)
                     continue;
-                renders[i].position = Vector3.Lerp(renders[i].position, new Vector3(xs[j], ys[j], vzs[j]), speed * dTime * b);
+                renders[i].position = Vector3.Lerp(renders[i].position, new Vector3(xs[j], ys[j], zs[j]), speed * dTime * b);
             }
-            Vector3 v0 = (renders[i].position - new Vector3(xs[i], ys[i], vzs[i]));
+            Vector3 v0 = (renders[i].position - new Vector3(xs[i], ys[i], zs[i]));
             Vector3 v = Vector3.Lerp(v0, v0.normalized, 1f);
             // With length 10 and those numbers, dis is 4.5. Segment 0 gets 0 and lands exactly on
             // point 0, which later segments then use for their facing.
-            float dis = 2f * 0.3f * (float)length / (float)renders.Length / a * (float)i;
-            renders[i].position = new Vector3(xs[i], ys[i], vzs[i]) + v.normalized * Mathf.Min(v0.magnitude, dis);
+            float dis = 2f * 0.3f * length / renders.Length / a * i;
+            renders[i].position = new Vector3(xs[i], ys[i], zs[i]) + v.normalized * Mathf.Min(v0.magnitude, dis);
             Vector3 vl1 = (renders[i].position - renders[0].position).normalized;
             renders[i].forward = Vector3.Lerp(vl1, vl2, vl2.magnitude);
         }

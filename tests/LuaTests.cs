@@ -223,7 +223,7 @@ namespace GameTemplate.Tests
         {
             float[] xs = { 1, 2, 3 };
             float[] ys = { 0.5f, -1, 4 };
-            float[] vzs = { 2, 0, -2 };
+            float[] zs = { 2, 0, -2 };
             Transform[] fromLua = new Transform[3];
             Transform[] fromCs = new Transform[3];
             for (int i = 0; i < 3; i++)
@@ -235,7 +235,7 @@ namespace GameTemplate.Tests
             }
 
             Lua("CS.LuaUtil.UpdateSnakeRenders({snake_0, snake_1, snake_2}, {1, 2, 3}, {0.5, -1, 4}, {2, 0, -2}, 1.5, 10, 5, 0.1)");
-            global::LuaUtil.UpdateSnakeRenders(fromCs, xs, ys, vzs, 1.5f, 10, 5, 0.1f);
+            global::LuaUtil.UpdateSnakeRenders(fromCs, xs, ys, zs, 1.5f, 10, 5, 0.1f);
 
             for (int i = 0; i < 3; i++)
             {

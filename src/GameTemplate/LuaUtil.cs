@@ -92,8 +92,8 @@ public class LuaUtil
         // space. For an overlay canvas, ui_camera should be null. z is always 0.
         var screenPos = Camera.main.WorldToScreenPoint(target.transform.position);
         var v2 = new Vector2(screenPos.x, screenPos.y);
-        var pos = new Vector2();
-        var isSuccess = RectTransformUtility.ScreenPointToLocalPointInRectangle(root_rect, v2, ui_camera, out pos);
+        Vector2 pos;
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(root_rect, v2, ui_camera, out pos);
         x = pos.x;
         y = pos.y;
         z = 0;

@@ -270,15 +270,15 @@ namespace XLua.CSObjectWrap
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                Transform boundWorld = (Transform)translator.GetObject(L, 1, typeof(Transform));
+                Transform target = (Transform)translator.GetObject(L, 1, typeof(Transform));
                 RectTransform rect = (RectTransform)translator.GetObject(L, 2, typeof(RectTransform));
                 Camera cam = (Camera)translator.GetObject(L, 3, typeof(Camera));
-                float x, y, vz;
-                // Results come back to the script in the order x, y, vz.
-                LuaUtil.CalcScreenPos(boundWorld, rect, cam, out x, out y, out vz);
+                float x, y, z;
+                // Results come back to the script in the order x, y, z.
+                LuaUtil.CalcScreenPos(target, rect, cam, out x, out y, out z);
                 LuaAPI.lua_pushnumber(L, x);
                 LuaAPI.lua_pushnumber(L, y);
-                LuaAPI.lua_pushnumber(L, vz);
+                LuaAPI.lua_pushnumber(L, z);
                 return 3;
             }
             catch (Exception ex)
@@ -298,14 +298,14 @@ namespace XLua.CSObjectWrap
                 Transform[] renders = (Transform[])translator.GetObject(L, 1, typeof(Transform[]));
                 float[] xs = (float[])translator.GetObject(L, 2, typeof(float[]));
                 float[] ys = (float[])translator.GetObject(L, 3, typeof(float[]));
-                float[] vzs = (float[])translator.GetObject(L, 4, typeof(float[]));
+                float[] zs = (float[])translator.GetObject(L, 4, typeof(float[]));
                 float power = (float)LuaAPI.lua_tonumber(L, 5);
                 float length = (float)LuaAPI.lua_tonumber(L, 6);
                 float speed = (float)LuaAPI.lua_tonumber(L, 7);
                 // dTime comes from the script rather than Time.deltaTime. A missing value reads as
                 // 0, so the pull step moves nothing, though the distance clamp still applies.
                 float dTime = (float)LuaAPI.lua_tonumber(L, 8);
-                LuaUtil.UpdateSnakeRenders(renders, xs, ys, vzs, power, length, speed, dTime);
+                LuaUtil.UpdateSnakeRenders(renders, xs, ys, zs, power, length, speed, dTime);
                 return 0;
             }
             catch (Exception ex)
