@@ -139,10 +139,10 @@ public class ChatRoomUI : MonoBehaviour
         if (ins != null)
         {
             ins.gameObject.SetActive(true);
-            var comnent = ins.GetComponentInChildren<ChatMsgPanel>();
-            if (comnent != null)
+            var panel = ins.GetComponentInChildren<ChatMsgPanel>();
+            if (panel != null)
             {
-                comnent.ChatMsg = msg;
+                panel.ChatMsg = msg;
                 // A row whose prefab has no ChatMsgPanel is still counted but never parented to
                 // the container.
                 ins.SetParent(chatMsgContaner, false);

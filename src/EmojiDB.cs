@@ -72,9 +72,8 @@ public class EmojiDB : MonoBehaviour
 
     private static void LoadAsset(string path, System.Action<UnityEngine.Object> onLoaded = null)
     {
-        UnityEngine.Object obj = null;
         // Synchronous load. A missing prefab passes null and nothing is created.
-        obj = Resources.Load(path, typeof(GameObject));
+        UnityEngine.Object obj = Resources.Load(path, typeof(GameObject));
         if (onLoaded != null)
         {
             onLoaded(obj);
@@ -249,11 +248,11 @@ public class EmojiDB : MonoBehaviour
         return sb.ToString();
     }
 
-    Emoji GetEmojiByShortcode(string unicode)
+    Emoji GetEmojiByShortcode(string shortCode)
     {
-        if (emojiShortCodeMap.ContainsKey(unicode))
+        if (emojiShortCodeMap.ContainsKey(shortCode))
         {
-            return emojiShortCodeMap[unicode];
+            return emojiShortCodeMap[shortCode];
         }
         return null;
     }
